@@ -1,7 +1,4 @@
-// The start: does the engine's part that Unity does, so the game's scripts run and their buttons
-// can be pressed. It builds one scene as the scene files would, then reads one command a line: a
-// button's method of MoveOpening, MoveAboutItems or MoveEnd, "wait SECONDS", "offline", "online" or
-// "flag N". After each it runs a frame and prints what the screen shows.
+// The start: does the engine's part for the game's scripts, as the README tells.
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -24,50 +21,38 @@ static class Program {
 		GameObject panel = items.PanelItems = new GameObject ();
 		MoveEnd end = new GameObject ().AddComponent<MoveEnd> ();
 		GameObject cover = end.Cover1 = new GameObject ();
-		MonoBehaviour[] scripts = { opening, items, end };
-		string line = "";
-		do
+		for (string line = ""; line != null; line = Console.ReadLine ())
 		{
-			string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
-			string command = words.Length > 0 ? words[0] : "";
-			if (command == "wait")
-				for (int i = 0; i < Math.Round (float.Parse (words[1], CultureInfo.InvariantCulture) / frame); i++)
+			string[] words = (line + " 0").Split (' ');
+			if (words[0] == "wait")
+				for (float time = frame; time <= float.Parse (words[1], CultureInfo.InvariantCulture); time += frame)
 					Engine.Frame (frame);
-			else if (command == "offline" || command == "online")
-				Application.internetReachability = command == "offline" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
-			else if (command == "flag")
+			else if (words[0] == "offline" || words[0] == "online")
+				Application.internetReachability = words[0] == "online" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+			else if (words[0] == "flag")
 				FlagManager.Instance.flags[int.Parse (words[1])] = true;
-			else if (command != "" && !Click (scripts, command))
-				Console.WriteLine ("no button " + command + " on the screen");
+			else if (line != "")
+				Click (line, opening, items, end);
 			Engine.Frame (frame);
-			Console.WriteLine (string.Format (CultureInfo.InvariantCulture,
-				"scene {0} | warning {1} | flag0 {2} | panel x {3} | cover {4} | header {5} | footer {6} | overlay {7:0.00}",
-				SceneManager.GetActiveScene ().name, networkWindow ? (networkWindow.activeSelf ? "on" : "off") : "-",
-				FlagManager.Instance.flags[0] ? "on" : "off", panel ? panel.transform.localPosition.x.ToString () : "-",
-				cover ? "on" : "off", Shows (AdmobHeader.bannerView), Shows (AdmobFooter.bannerView), GUI.drawn?.a ?? 0));
+			Console.WriteLine ("scene {0}, warning {1}, flag0 {2}, panel x {3}, cover {4}, header {5}, footer {6}, overlay {7:0.00}",
+				SceneManager.GetActiveScene ().name, networkWindow != null ? networkWindow.activeSelf : null,
+				FlagManager.Instance.flags[0], panel != null ? panel.transform.localPosition.x : null, cover != null,
+				AdmobHeader.bannerView.IsShowing, AdmobFooter.bannerView.IsShowing, GUI.drawn?.a ?? 0);
 		}
-		while ((line = Console.ReadLine ()) != null);
 	}
 
-	/// <summary>
-	/// Calls the button's method by name, as Unity's button does, on the first live script that has it.
-	/// </summary>
-	static bool Click (MonoBehaviour[] scripts, string method)
+	// Calls the method by name, as Unity's button does.
+	static void Click (string method, params MonoBehaviour[] scripts)
 	{
 		foreach (MonoBehaviour script in scripts)
 		{
 			MethodInfo button = script.GetType ().GetMethod (method, Type.EmptyTypes);
-			if (script && button != null)
+			if (script != null && button != null)
 			{
 				button.Invoke (script, null);
-				return true;
+				return;
 			}
 		}
-		return false;
-	}
-
-	static string Shows (GoogleMobileAds.Api.BannerView banner)
-	{
-		return banner != null && banner.IsShowing ? "shows" : "hidden";
+		Console.WriteLine ("no button " + method + " on the screen");
 	}
 }

@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine, which cannot run here: only the members that the game's scripts
-// call, and the engine's loop that Engine.Frame runs one frame of. Drawing is not rendered: GUI.drawn
-// keeps the colour last drawn in the frame, and Application.OpenURL prints the page it would open.
+// Stand-in for the Unity engine, which cannot run here: the members that the game's scripts call,
+// and the engine's loop, of which Engine.Frame runs one frame. GUI.drawn keeps the colour last drawn
+// in the frame, and Application.OpenURL prints the page that the device would open.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,13 +14,11 @@ namespace UnityEngine
 	{
 		internal bool destroyed;
 
-		/// <summary>
-		/// Destroys the object now, or t seconds from now; a destroyed object equals null.
-		/// </summary>
+		// Destroys the object now, or t seconds from now; then it equals null.
 		public static void Destroy (Object obj, float t = 0)
 		{
 			if (t > 0)
-				Engine.destroyAt.Add (new KeyValuePair<Object, float> (obj, Time.time + t));
+				Engine.destroyAt[obj] = Time.time + t;
 			else
 				obj.Remove ();
 		}
@@ -49,17 +47,11 @@ namespace UnityEngine
 		{
 			return !(a == b);
 		}
-
-		public static implicit operator bool (Object obj)
-		{
-			return Alive (obj);
-		}
 	}
 
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public class Transform
@@ -121,18 +113,14 @@ namespace UnityEngine
 		internal bool started;
 		internal readonly List<IEnumerator> coroutines = new List<IEnumerator> ();
 
-		/// <summary>
-		/// Runs the routine to its first yield; Engine.Frame goes on with it once a frame.
-		/// </summary>
+		// Runs the routine to its first yield; each frame goes on with it.
 		public void StartCoroutine (IEnumerator routine)
 		{
 			if (routine.MoveNext ())
 				coroutines.Add (routine);
 		}
 
-		/// <summary>
-		/// Calls a message method such as Update as Unity finds it: private or in a base class too.
-		/// </summary>
+		// Calls a message method such as Update, private or in a base class too.
 		internal void Send (string message)
 		{
 			for (Type type = GetType (); type != typeof (MonoBehaviour); type = type.BaseType)
@@ -148,27 +136,22 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>
-	/// The engine's loop, which Unity runs by itself.
-	/// </summary>
 	public static class Engine
 	{
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
-		internal static readonly List<KeyValuePair<Object, float>> destroyAt = new List<KeyValuePair<Object, float>> ();
+		internal static readonly Dictionary<Object, float> destroyAt = new Dictionary<Object, float> ();
 
-		/// <summary>
-		/// Runs one frame of deltaTime seconds: delayed destroys that are due, Start for components
-		/// new since the last frame, then Update, the coroutines and OnGUI of every live component.
-		/// </summary>
+		// Runs one frame: the destroys that are due, Start for new components, then Update, the
+		// coroutines and OnGUI of every live one.
 		public static void Frame (float deltaTime)
 		{
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
-			foreach (KeyValuePair<Object, float> due in destroyAt.Where (due => due.Value <= Time.time).ToList ())
+			foreach (Object due in destroyAt.Keys.Where (due => destroyAt[due] <= Time.time).ToList ())
 			{
 				destroyAt.Remove (due);
-				due.Key.Remove ();
+				due.Remove ();
 			}
 			behaviours.RemoveAll (behaviour => behaviour.destroyed);
 			foreach (MonoBehaviour behaviour in Live ().Where (behaviour => !behaviour.started))
@@ -185,9 +168,7 @@ namespace UnityEngine
 				behaviour.Send ("OnGUI");
 		}
 
-		/// <summary>
-		/// Ends the game: every object is destroyed, the clock is at 0 and the device online, for a new start.
-		/// </summary>
+		// Destroys every object and sets the clock and the network back, for a new start.
 		public static void Reset ()
 		{
 			objects.ForEach (obj => obj.Remove ());
@@ -215,9 +196,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		/// <summary>
-		/// The device's network state.
-		/// </summary>
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static string openedURL;
 
@@ -230,13 +208,10 @@ namespace UnityEngine
 
 	public struct Color
 	{
-		public float r, g, b, a;
+		public float a;
 
 		public Color (float r, float g, float b, float a)
 		{
-			this.r = r;
-			this.g = g;
-			this.b = b;
 			this.a = a;
 		}
 	}
@@ -246,9 +221,7 @@ namespace UnityEngine
 		public Rect (float x, float y, float width, float height) { }
 	}
 
-	public class Texture { }
-
-	public class Texture2D : Texture
+	public class Texture2D
 	{
 		public static readonly Texture2D whiteTexture = new Texture2D ();
 	}
@@ -260,10 +233,10 @@ namespace UnityEngine
 
 	public static class GUI
 	{
-		public static Color color = new Color (1, 1, 1, 1);
+		public static Color color;
 		public static Color? drawn;
 
-		public static void DrawTexture (Rect position, Texture image)
+		public static void DrawTexture (Rect position, Texture2D image)
 		{
 			drawn = color;
 		}
@@ -286,13 +259,11 @@ namespace UnityEngine.SceneManagement
 			return active;
 		}
 
-		/// <summary>
-		/// Makes sceneName the active scene; every object not kept by DontDestroyOnLoad goes.
-		/// </summary>
+		// Every object that DontDestroyOnLoad did not keep goes.
 		public static void LoadScene (string sceneName)
 		{
 			active.name = sceneName;
-			foreach (GameObject obj in Engine.objects.Where (obj => !obj.kept).ToList ())
+			foreach (GameObject obj in Engine.objects.Where (obj => !obj.kept))
 				obj.Remove ();
 			Engine.objects.RemoveAll (obj => obj.destroyed);
 		}

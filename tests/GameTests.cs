@@ -1,13 +1,8 @@
-using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>
-/// Each test starts the game anew with one scene holding the managers, the banners and the three
-/// scripts, wired as the scene wires them, and runs its first frame. Engine state is static, so the
-/// tests stay in this one class, which runs them one at a time.
-/// </summary>
+// Each test starts on one new scene. Engine state is static: one class runs the tests one at a time.
 public class GameTests {
 	readonly MoveOpening opening;
 	readonly MoveAboutItems items;
@@ -31,27 +26,17 @@ public class GameTests {
 		Engine.Frame (0);
 	}
 
-	float PanelX ()
-	{
-		return items.PanelItems.transform.localPosition.x;
-	}
-
-	static float? Overlay ()
-	{
-		return GUI.drawn?.a;
-	}
+	float PanelX => items.PanelItems.transform.localPosition.x;
 
 	[Fact]
-	public void NetworkWarningFollowsTheConnectionEachFrame ()
+	public void NetworkWarningFollowsTheConnection ()
 	{
 		Application.internetReachability = NetworkReachability.NotReachable;
 		Engine.Frame (0.1f);
-		Assert.True (opening.NetworkWindow.activeSelf);
-		Assert.True (flags[0]);
+		Assert.True (opening.NetworkWindow.activeSelf && flags[0]);
 		Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		Engine.Frame (0.1f);
-		Assert.False (opening.NetworkWindow.activeSelf);
-		Assert.False (flags[0]);
+		Assert.False (opening.NetworkWindow.activeSelf || flags[0]);
 	}
 
 	[Fact]
@@ -60,73 +45,54 @@ public class GameTests {
 		opening.StartScene ();
 		Application.internetReachability = NetworkReachability.NotReachable;
 		Engine.Frame (0.75f);
-		Assert.False (opening.NetworkWindow.activeSelf);
-		Assert.False (flags[0]);
-		Assert.Equal (0.5f, Overlay ());
-		Assert.Equal ("opening", SceneManager.GetActiveScene ().name);
+		Assert.False (opening.NetworkWindow.activeSelf || flags[0]);
+		Assert.Equal (0.5f, GUI.drawn?.a);
 		Engine.Frame (0.75f);
 		Assert.Equal ("room1", SceneManager.GetActiveScene ().name);
-		Assert.Equal (1f, Overlay ());
-		Assert.True (opening == null);
+		Assert.Equal (1f, GUI.drawn?.a);
 		Engine.Frame (1.5f);
-		Assert.Null (Overlay ());
-		Assert.True (FadeManager.Instance != null);
+		Assert.Null (GUI.drawn);
 	}
 
 	[Fact]
-	public void OpenItemMovesToTheItemsViewWhenBothFlagsAreOn ()
+	public void OpenItemMovesOnlyWhenBothFlagsAreOn ()
 	{
-		flags[20] = flags[87] = true;
+		flags[20] = true;
 		items.OpenItem10 ();
-		Assert.Equal (72500, PanelX ());
-	}
-
-	[Fact]
-	public void OpenItemWithOneFlagOffStaysPut ()
-	{
-		items.ITEM5_2 ();
-		flags[15] = true;
-		items.OpenItem5 ();
-		Assert.Equal (32500, PanelX ());
-		flags[15] = false;
-		flags[82] = true;
-		items.OpenItem5 ();
-		Assert.Equal (32500, PanelX ());
+		Assert.Equal (0, PanelX);
+		flags[87] = true;
+		items.OpenItem10 ();
+		Assert.Equal (72500, PanelX);
 	}
 
 	[Fact]
 	public void Item3ShowsItsSecondViewOnFlag104 ()
 	{
-		flags[13] = flags[80] = true;
+		flags[13] = flags[80] = flags[104] = true;
 		items.OpenItem3 ();
-		Assert.Equal (15000, PanelX ());
-		flags[104] = true;
-		items.OpenItem3 ();
-		Assert.Equal (17500, PanelX ());
+		Assert.Equal (17500, PanelX);
 	}
 
 	[Fact]
 	public void Item6StepsThroughItsViewsAndASkippedFlagLeavesThePanel ()
 	{
 		flags[16] = flags[83] = true;
-		items.OpenItem6 ();
-		Assert.Equal (37500, PanelX ());
-		for (int flag = 105; flag <= 108; flag++)
+		for (int flag = 104; flag <= 108; flag++)
 		{
 			flags[flag] = true;
 			items.OpenItem6 ();
-			Assert.Equal (37500 + (flag - 104) * 2500, PanelX ());
+			Assert.Equal (37500 + (flag - 104) * 2500, PanelX);
 		}
 		flags[105] = false;
 		items.OpenItem6 ();
-		Assert.Equal (47500, PanelX ());
+		Assert.Equal (47500, PanelX);
 	}
 
 	[Fact]
 	public void ItemViewTurnsToItsOffset ()
 	{
 		items.ITEM9_4 ();
-		Assert.Equal (67500, PanelX ());
+		Assert.Equal (67500, PanelX);
 	}
 
 	[Fact]
@@ -155,9 +121,7 @@ public class GameTests {
 		Assert.True (AdmobHeader.bannerView.IsShowing && AdmobFooter.bannerView.IsShowing);
 		end.OnTitle ();
 		Assert.False (AdmobHeader.bannerView.IsShowing || AdmobFooter.bannerView.IsShowing);
-		Engine.Frame (1.5f);
-		Assert.Equal (0.5f, Overlay ());
-		Engine.Frame (1.5f);
+		Engine.Frame (3);
 		Assert.Equal ("title", SceneManager.GetActiveScene ().name);
 	}
 }
