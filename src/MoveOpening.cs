@@ -28,7 +28,7 @@ public class MoveOpening : MonoBehaviour {
 
 	public void StartScene ()
 	{
-				SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel("room1", 1.5f);
+		SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel("room1", 1.5f);
 		// Removing this component stops the per-frame check once the first room begins loading.
 		Destroy (this);
 	}
